@@ -3,10 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PGNucleo;
-using PGNucleo.Config;
-using PGNucleo.GenCodigos;
 using PGNucleo.GenUI;
-using PGNucleo.Interfaces;
 using PGNucleo.Clases.Areas.PGConfigInforme;
 using PGNucleo.Clases.Areas.PGBuscador;
 using Modulo_GestionClientes;
@@ -31,21 +28,21 @@ namespace Modulo_Tarificacion
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_Llamadas;
+                    return Properties.Resources.Acciones_Apartado_Llamadas;
                 }
             }
             public override string Nombre
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_LlamadasRealizadas;
+                    return Properties.Resources.Acciones_Apartado_LlamadasRealizadas;
                 }
             }
             public override string Descripcion
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_MuestraUnInformeConLasLlamadasRecibidasPorElCl_Etc;
+                    return Properties.Resources.Acciones_Apartado_MuestraUnInformeConLasLlamadasRecibidasPorElCl_Etc;
                 }
             }
             public override Image Imagen
@@ -85,7 +82,7 @@ namespace Modulo_Tarificacion
                         //Configuramos el visor y lo mostramos
                         visor.MostrarBuscador = true;
                         visor.PermitirCambiarDeInforme = false;
-                        visor.Titulo = Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_ListaDeLlamadasRealizadasPor + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto;
+                        visor.Titulo = Properties.Resources.Acciones_Apartado_ListaDeLlamadasRealizadasPor + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto;
                         visor.Descripcion =buscador.Descripcion;
 
                         visor.CargarInforme(buscador);
@@ -123,21 +120,21 @@ namespace Modulo_Tarificacion
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_Llamadas;
+                    return Properties.Resources.Acciones_Apartado_Llamadas;
                 }
             }
             public override string Nombre
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_LlamadasRecibidas;
+                    return Properties.Resources.Acciones_Apartado_LlamadasRecibidas;
                 }
             }
             public override string Descripcion
             {
                 get
                 {
-                    return Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_MuestraUnInformeConLasLlamadasRecibidasPorElCl_Etc;
+                    return Properties.Resources.Acciones_Apartado_MuestraUnInformeConLasLlamadasRecibidasPorElCl_Etc;
                 }
             }
             public override Image Imagen
@@ -167,9 +164,9 @@ namespace Modulo_Tarificacion
                         //Configuramos el visor y lo mostramos
                         visor.MostrarBuscador = true;
                         visor.PermitirCambiarDeInforme = false;
-                        visor.Titulo = Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_ListaDeLlamadasRecibidasPor + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto;
-                        visor.Descripcion = Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_MuestraUnListadoConLasLlamadasQueHaRecibidoElC_Etc + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto+
-                            Modulo_Tarificacion.Properties.Resources.Acciones_Apartado_YLasLlamadasRecibidasEnLaHabitacionPeroQueNoSe_Etc;
+                        visor.Titulo = Properties.Resources.Acciones_Apartado_ListaDeLlamadasRecibidasPor + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto;
+                        visor.Descripcion = Properties.Resources.Acciones_Apartado_MuestraUnListadoConLasLlamadasQueHaRecibidoElC_Etc + " " + objCliente.ClienteActual.PAC_Persona.NombreCompleto+
+                            Properties.Resources.Acciones_Apartado_YLasLlamadasRecibidasEnLaHabitacionPeroQueNoSe_Etc;
                         visor.CargarInforme(buscador);
                         visor.EjecutarBusqueda();
                         visor.ShowDialog();

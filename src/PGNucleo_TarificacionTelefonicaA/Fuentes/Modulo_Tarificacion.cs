@@ -84,7 +84,7 @@ namespace Modulo_Tarificacion
 
                 PGVistaInforme vistaInforme = new PGVistaInforme();
 
-                vistaInforme.ConfigBuscador = Buscadores.BuscadorLlamadasRealizadas();
+                vistaInforme.ConfigBuscador = Buscadores.BuscadorLlamadasRealizadas(null);
                 vistaInforme.Nombre = Properties.Resources.Modulo_Tarificacion_VistaDetalladaDeTarificacionTelefonica;
                 vistaInforme.Descripcion = vistaInforme.ConfigBuscador.Descripcion;
                 vistaInforme.ID = listaVistasInforme.Count + 13001;
@@ -95,7 +95,7 @@ namespace Modulo_Tarificacion
 
                 vistaInforme = new PGVistaInforme();
 
-                vistaInforme.ConfigBuscador = Buscadores.BuscadorResultadosLlamadas();
+                vistaInforme.ConfigBuscador = Buscadores.BuscadorResultadosLlamadas(null);
                 vistaInforme.Nombre = Properties.Resources.Modulo_Tarificacion_VistaDeResultadosDeTarificacionTelefonica;
                 vistaInforme.Descripcion = vistaInforme.ConfigBuscador.Descripcion;
                 vistaInforme.ID = listaVistasInforme.Count + 13001;
@@ -106,7 +106,7 @@ namespace Modulo_Tarificacion
 
                 vistaInforme = new PGVistaInforme();
 
-                vistaInforme.ConfigBuscador = Buscadores.BuscadorLlamadasRecibidas();
+                vistaInforme.ConfigBuscador = Buscadores.BuscadorLlamadasRecibidas(null);
                 vistaInforme.Nombre = Properties.Resources.Modulo_Tarificacion_VistaDeLlamadasRecibidas;
                 vistaInforme.Descripcion = vistaInforme.ConfigBuscador.Descripcion;
                 vistaInforme.ID = listaVistasInforme.Count + 13001;

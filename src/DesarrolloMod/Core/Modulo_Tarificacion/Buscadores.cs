@@ -1,8 +1,6 @@
 using PGNucleo;
-using PGNucleo.Clases;
 using PGNucleo.Clases.Areas.PGBuscador;
 using PGNucleo.Clases.Areas.PGConfigInforme;
-using PGNucleo.Forms.DevExpressEntornos;
 using System;
 using System.Linq;
 using Modulo_Tarificacion.Properties;
