@@ -142,9 +142,10 @@ namespace PGNucleo
             int x = 3, arriba = 3;
             if (MostrarCabecera)
             {
-                var cabecera = new Label { Text = TextoCabecera, Location = new Point(3, 3), AutoSize = true, MaximumSize = new Size(Math.Max(Width - 6, 100), 0), Font = new Font(Font, FontStyle.Bold) };
-                Controls.Add(cabecera);
-                arriba += cabecera.PreferredHeight + SeparacionCabecera;
+                var fuente = new Font(Font, FontStyle.Bold);
+                var tamaño = TextRenderer.MeasureText(TextoCabecera, fuente, new Size(Math.Max(Width - 6, 100), 0), TextFormatFlags.WordBreak);
+                Controls.Add(new Label { Text = TextoCabecera, Location = new Point(3, 3), Size = new Size(Math.Max(Width - 6, 100), tamaño.Height + 4), Font = fuente });
+                arriba += tamaño.Height + 4 + SeparacionCabecera;
             }
             int y = arriba;
             foreach (var campo in Configuracion)
