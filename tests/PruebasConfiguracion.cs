@@ -38,6 +38,24 @@ namespace Pruebas
             Assert.Equal(new int?[] { 1, 2, 3, 3 }, bd.TAR_Llamadas.Select(x => x.IDVersionTarifa));
         }
 
+        [Fact]
+        public void SinConfiguracionDelModuloSeCreaUnaYSeGuardaAunqueNoCambieNada()
+        {
+            var datos = XDocument.Load(Ruta("bd-prueba.xml"));
+            datos.Root.Elements("PGT_Modulo").Single().Attribute("Configuracion").Remove();
+            datos.Save(Ruta("bd-prueba.xml"));
+
+            using (var ventana = Mostrar(new FConfiguracionTarificacion()))
+            {
+                Assert.Equal(-1, Buscar<ComboBox>(ventana).Single().SelectedIndex);
+                Pulsar(ventana, "Guardar");
+            }
+
+            var configuracion = (PAComun.Clases.ModuloTarificacionTelefonica)new BDDataContext().PGT_Modulos.Single().LeerConfiguracion();
+            Assert.Null(configuracion.IDOperador);
+            Assert.Equal(0m, configuracion.Incremento);
+        }
+
         [Theory]
         [InlineData("TIEMPO", 0, "por tiempo")]
         [InlineData("PASOS", 1, "por pasos")]
