@@ -78,7 +78,6 @@ namespace PGNucleo
                 else
                     Configuracion.Add(new Campo(propiedad.Name, propiedad.Name, "", false));
             }
-            Distribuir();
         }
 
         public void EscribirDatosEnControles()
@@ -143,8 +142,9 @@ namespace PGNucleo
             if (MostrarCabecera)
             {
                 var fuente = new Font(Font, FontStyle.Bold);
-                var tamaño = TextRenderer.MeasureText(TextoCabecera, fuente, new Size(Math.Max(Width - 6, 100), 0), TextFormatFlags.WordBreak);
-                Controls.Add(new Label { Text = TextoCabecera, Location = new Point(3, 3), Size = new Size(Math.Max(Width - 6, 100), tamaño.Height + 4), Font = fuente });
+                var ancho = Math.Max(Width - 6, 100);
+                var tamaño = TextRenderer.MeasureText(TextoCabecera, fuente, new Size(ancho, 0), TextFormatFlags.WordBreak);
+                Controls.Add(new Label { Text = TextoCabecera, Location = new Point(3, 3), Size = new Size(ancho, tamaño.Height + 4), Font = fuente });
                 arriba += tamaño.Height + 4 + SeparacionCabecera;
             }
             int y = arriba;
