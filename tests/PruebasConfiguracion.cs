@@ -25,8 +25,13 @@ namespace Pruebas
         {
             using (var ventana = Mostrar(new FConfiguracionTarificacion()))
             {
+                var visor = Buscar<PAComun.Controles.VisorTarifas>(ventana).Single().Controls[0];
+                Assert.Contains("Tarifa: Movistar 2024", visor.Text);
                 Buscar<ComboBox>(ventana).Single().SelectedIndex = 1;
-                Assert.Contains("Tarifa: Vodafone Empresas", Buscar<PAComun.Controles.VisorTarifas>(ventana).Single().Controls[0].Text);
+                Assert.Contains("Tarifa: Vodafone Empresas", visor.Text);
+                Pulsar(ventana, "Actualizar");
+                Assert.Contains("Tarifa: Movistar 2024", visor.Text);
+                Buscar<ComboBox>(ventana).Single().SelectedIndex = 1;
                 Buscar<TextBox>(ventana).Single().Text = "12,5";
                 Pulsar(ventana, "Guardar");
             }

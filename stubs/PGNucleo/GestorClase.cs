@@ -86,7 +86,9 @@ namespace PGNucleo
             foreach (var campo in Configuracion)
             {
                 var propiedad = Propiedad(campo);
-                if (propiedad != null) campo.Valor = propiedad.GetValue(Objeto);
+                if (propiedad == null) continue;
+                campo.Valor = propiedad.GetValue(Objeto);
+                AvisarValorCambiado(campo);
             }
             DatosModificados = false;
         }
