@@ -46,6 +46,7 @@ namespace Pruebas
         [Fact]
         public void SinConfiguracionDelModuloSeCreaUnaYSeGuardaAunqueNoCambieNada()
         {
+            TarificarPor("TIEMPO");
             var datos = XDocument.Load(Ruta("bd-prueba.xml"));
             datos.Root.Elements("PGT_Modulo").Single().Attribute("Configuracion").Remove();
             datos.Save(Ruta("bd-prueba.xml"));
@@ -59,6 +60,25 @@ namespace Pruebas
             var configuracion = (PAComun.Clases.ModuloTarificacionTelefonica)new BDDataContext().PGT_Modulos.Single().LeerConfiguracion();
             Assert.Null(configuracion.IDOperador);
             Assert.Equal(0m, configuracion.Incremento);
+        }
+
+        [Fact]
+        public void PorPasosGuardarAvisaDeUnOperadorVacioYNoGuardaNada()
+        {
+            var antes = System.IO.File.ReadAllText(Ruta("bd-prueba.xml"));
+            using (var ventana = Mostrar(new FConfiguracionTarificacion()))
+            {
+                Buscar<ComboBox>(ventana).Single().SelectedIndex = -1;
+                var avisado = false;
+                Responder(aviso =>
+                {
+                    avisado = true;
+                    PulsarBoton(aviso, "OK");
+                });
+                Pulsar(ventana, "Guardar");
+                Assert.True(avisado);
+            }
+            Assert.Equal(antes, System.IO.File.ReadAllText(Ruta("bd-prueba.xml")));
         }
 
         [Theory]

@@ -101,7 +101,7 @@ namespace PGNucleo
         {
             if (Control is GestorClase gestor)
             {
-                var vacio = gestor.Configuracion.FirstOrDefault(x => x.Obligatorio && (x.Valor == null || x.Valor as string == ""));
+                var vacio = gestor.CampoObligatorioVacio();
                 if (vacio != null)
                 {
                     PGMessageBox.Avisar("El campo «" + vacio.Titulo + "» es obligatorio.", Text);

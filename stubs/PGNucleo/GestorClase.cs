@@ -126,6 +126,14 @@ namespace PGNucleo
             ValorCambiado?.Invoke(this, campo, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// El primer campo obligatorio que está vacío, o null si no hay ninguno
+        /// </summary>
+        internal Campo CampoObligatorioVacio()
+        {
+            return Configuracion.FirstOrDefault(x => x.Obligatorio && (x.Valor == null || x.Valor as string == ""));
+        }
+
         private System.Reflection.PropertyInfo Propiedad(Campo campo)
         {
             return campo.Nombre == null || OrigenDatos == null ? null : OrigenDatos.Tipo.GetProperty(campo.Nombre);

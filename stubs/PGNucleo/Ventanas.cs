@@ -165,6 +165,13 @@ namespace PGNucleo
                 f.EscribirDatosEnControles();
                 AgregarBoton("Guardar", true, () =>
                 {
+                    var vacio = Categorias.Where(x => !x.SoloLectura && x.Panel != null).SelectMany(x => Gestores(x.Panel))
+                        .Select(x => x.CampoObligatorioVacio()).FirstOrDefault(x => x != null);
+                    if (vacio != null)
+                    {
+                        PGMessageBox.Avisar("El campo «" + vacio.Titulo + "» es obligatorio.", Text);
+                        return;
+                    }
                     if (!f.ValidarControles()) return;
                     f.LeerDatosDeControles();
                     f.Guardar();
@@ -177,6 +184,14 @@ namespace PGNucleo
                 });
             }
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Los GestorClase que hay dentro del control, a cualquier profundidad
+        /// </summary>
+        private static IEnumerable<GestorClase> Gestores(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => x is GestorClase gestor ? new[] { gestor } : Gestores(x));
         }
     }
 }
