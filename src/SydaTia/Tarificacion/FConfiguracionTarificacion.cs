@@ -204,7 +204,7 @@ namespace Modulo_Tarificacion
             {
                 if (_VisorTarifas.Operador != null)
                 {
-                    if (_VisorTarifas.Operador.IDOperadorRemoto.Value == idOperador) return;
+                    if (_VisorTarifas.Operador.ID == idOperador) return;
                 }
 
                 _VisorTarifas.Operador = _DC.TAR_Operadors.FirstOrDefault(x => x.ID == idOperador);
