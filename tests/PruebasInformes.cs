@@ -33,6 +33,7 @@ namespace Pruebas
             Assert.Equal(4, Buscadores.BuscadorLlamadasRecibidas(null).CamposBusqueda.Count);
             var buscador = Buscadores.BuscadorLlamadasRecibidas(7);
             Assert.Contains("WHERE (t.IDClienteDestino = 7 OR t.IDClienteDestino IS NULL)", buscador.VistaSQL);
+            Assert.Contains("t.Fecha < dateadd(day, 1, CAST(@FechaFin AS date))", buscador.VistaSQL);
             Assert.Equal(new[] { "@FechaInicio", "@FechaFin" }, buscador.CamposBusqueda.Select(x => x.Campo));
             Assert.False(buscador.CamposResultado.Single(x => x.Campo == "TextoError").Visible);
             Assert.False(buscador.PermitirModificarVistaSQL);

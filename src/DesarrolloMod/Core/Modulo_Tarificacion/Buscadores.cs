@@ -247,7 +247,7 @@ idCliente == null? "":  "WHERE IDCliente = " + idCliente.Value.ToString() + " ")
 @"       PLA_Zona z ON T.IDZonaDestino = z.ID ";
             if (idCliente != null)
             {
-                b.VistaSQL += string.Format(@"WHERE (t.IDClienteDestino = {0} OR t.IDClienteDestino IS NULL) AND t.IDZonaDestino IN   (        SELECT dbo.PLA_LeerHabitacionPadreDePlaza( a.IDPlaza)        FROM PLA_AsignacionPlaza a        WHERE a.IDCliente = {0} AND a.FechaInicio < @FechaFin AND ( a.FechaFin >= @FechaInicio OR a.FechaFin IS NULL)   ) AND t.Fecha >= @FechaInicio AND t.Fecha <= @FechaFin", idCliente.Value);
+                b.VistaSQL += string.Format(@"WHERE (t.IDClienteDestino = {0} OR t.IDClienteDestino IS NULL) AND t.IDZonaDestino IN   (        SELECT dbo.PLA_LeerHabitacionPadreDePlaza( a.IDPlaza)        FROM PLA_AsignacionPlaza a        WHERE a.IDCliente = {0} AND a.FechaInicio < dateadd(day, 1, CAST(@FechaFin AS date)) AND ( a.FechaFin >= @FechaInicio OR a.FechaFin IS NULL)   ) AND t.Fecha >= @FechaInicio AND t.Fecha < dateadd(day, 1, CAST(@FechaFin AS date))", idCliente.Value);
             }
             else
             {
