@@ -160,8 +160,7 @@ namespace Modulo_Tarificacion
                     var versionTarifa = operador.BuscarVersionActual();
                     foreach (var llamada in _DC.TAR_Llamadas.Where(x => x.ID >= indice))
                     {
-                        var version = llamada.IDVersionTarifa;
-                        if (!version.HasValue)
+                        if (!llamada.IDVersionTarifa.HasValue)
                         {
                             //Actualizamos la versión de la tarifa en las llamadas introducidas
                             llamada.IDVersionTarifa = versionTarifa.IDVersionTarifa;
@@ -328,8 +327,7 @@ namespace Modulo_Tarificacion
             precio.PermitirNegativos = false;
             configuracion.Configuracion.Add(precio);
 
-            var origen = new PGNucleo.GestorClase.OrigenDatos_Objeto(typeof(TAR_VersionTarifaPaso), tarP);
-            configuracion.OrigenDatos = origen;
+            configuracion.OrigenDatos = new PGNucleo.GestorClase.OrigenDatos_Objeto(typeof(TAR_VersionTarifaPaso), tarP);
 
             configuracion["Fecha"].Valor = tarP.TAR_VersionTarifa.FechaAplicacion;
             configuracion["Precio"].Valor = tarP.Precio;
@@ -360,9 +358,9 @@ namespace Modulo_Tarificacion
             var vFecha = (DateTime) gestorClase["Fecha"].Valor;
             var vTar = gestorClase.Objeto as TAR_VersionTarifaPaso;
 
-            var hayOtraPorPrecioHora = _ListaPasos.FirstOrDefault(x => x != vTar && x.TAR_VersionTarifa.FechaAplicacion.Date == vFecha.Date);
+            var otraConLaMismaFecha = _ListaPasos.FirstOrDefault(x => x != vTar && x.TAR_VersionTarifa.FechaAplicacion.Date == vFecha.Date);
 
-            if (hayOtraPorPrecioHora != null)
+            if (otraConLaMismaFecha != null)
             {
                 PGNucleo.PGMessageBox.Avisar(Properties.Resources.FConfiguracionTarificacion_YaExisteUnaTarifaConEsaFechaDeAplicacionIntrod_Etc);
                 return false;
